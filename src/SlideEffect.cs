@@ -1,0 +1,54 @@
+using UnityEngine;
+using System.Collections;
+
+public class SlideEffect : MonoBehaviour
+{
+ 	public static bool isSlideEffectDone = true;
+	private float angle;
+	private float time;
+	private float speed;
+	private string axis;
+	
+	public SlideEffect(float angle,float time,float speed,string axis)
+	{
+		this.angle = angle;
+		this.time = time;
+		this.axis = axis;
+		this.speed = speed;
+		
+	}
+	// Use this for initialization
+	void Start ()
+	{
+		
+	}
+	
+	IEnumerator slideEffect(float angle,float time,float speed,string axis)
+	{
+ 		// This static flag is shared by every instance and is set again only by rotateDone, which
+ 		// iTween calls when the rotation completes.
+ 		isSlideEffectDone = false;
+		yield return new WaitForSeconds(0.5f);
+		iTween.RotateTo(gameObject,iTween.Hash(axis,angle,"time",time,"speed",speed,"onComplete","rotateDone","onCompleteTarget",gameObject));
+		yield return new WaitForSeconds(time);
+  		// Only this component is removed after the tween time; the object stays.
+  		Destroy(gameObject.GetComponent<SlideEffect>());
+		
+	}
+	public static void rotateDone()
+	{
+		isSlideEffectDone = true;
+	}
+	
+	~SlideEffect()
+	{
+		angle = 0;
+		speed = 0;
+		time = 0;
+		axis = null;
+	}
+	void Update()
+	{
+		
+	}
+}

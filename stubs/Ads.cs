@@ -13,7 +13,7 @@ namespace GoogleMobileAds.Api
 
 	public class AdRequest
 	{
-		public bool childDirected;
+		bool childDirected;
 
 		public class Builder
 		{
@@ -33,8 +33,8 @@ namespace GoogleMobileAds.Api
 
 	public class BannerView
 	{
-		public readonly string adUnitId;
-		public readonly AdPosition position;
+		readonly string adUnitId;
+		readonly AdPosition position;
 
 		public BannerView(string adUnitId, AdSize size, AdPosition position)
 		{
@@ -49,7 +49,7 @@ namespace GoogleMobileAds.Api
 
 	public class InterstitialAd
 	{
-		public readonly string adUnitId;
+		readonly string adUnitId;
 
 		public InterstitialAd(string adUnitId) { this.adUnitId = adUnitId; }
 
@@ -99,7 +99,7 @@ namespace UnityEngine.Advertisements
 			Console.WriteLine($"unity ads initialized for {id}");
 		}
 
-		public static bool IsReady() => gameId != null;
+		public static bool IsReady() => isSupported && gameId != null;
 
 		public static void Show() => Console.WriteLine("unity ad shown");
 	}

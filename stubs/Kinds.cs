@@ -28,7 +28,7 @@ namespace UnityEngine
 		public void Stop() => isPlaying = false;
 	}
 
-	public class AudioSource : Behaviour
+	public class AudioSource : Component
 	{
 		public bool isPlaying;
 
@@ -59,7 +59,7 @@ namespace UnityEngine
 		public float motorSpeed;
 	}
 
-	public class WheelJoint2D : Behaviour
+	public class WheelJoint2D : Component
 	{
 		public JointMotor2D motor;
 	}

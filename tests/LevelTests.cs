@@ -28,6 +28,7 @@ public class LevelTests : GameTest
 			Near(0, At("handle").localEulerAngles.z);
 			Assert.False(Playing("smoke" + i));
 		}
+		Assert.Equal(4, Count("else"));
 		Assert.True(On("next"));
 		Assert.False(On("right"));
 		Do("tap next");

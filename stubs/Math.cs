@@ -13,7 +13,6 @@ namespace UnityEngine
 		public static float Distance(Vector2 a, Vector2 b) => (float)Math.Sqrt((a.x - b.x) * (a.x - b.x) + (a.y - b.y) * (a.y - b.y));
 
 		public static implicit operator Vector2(Vector3 v) => new Vector2(v.x, v.y);
-		public static implicit operator Vector3(Vector2 v) => new Vector3(v.x, v.y);
 	}
 
 	public struct Vector3
@@ -30,7 +29,6 @@ namespace UnityEngine
 		public static Vector3 operator +(Vector3 a, Vector3 b) => new Vector3(a.x + b.x, a.y + b.y, a.z + b.z);
 		public static Vector3 operator -(Vector3 a, Vector3 b) => new Vector3(a.x - b.x, a.y - b.y, a.z - b.z);
 		public static Vector3 operator *(Vector3 a, float d) => new Vector3(a.x * d, a.y * d, a.z * d);
-		public static Vector3 operator *(float d, Vector3 a) => a * d;
 
 		/// <summary>A critically damped spring toward the target; a smoothTime of 0 arrives at once.</summary>
 		public static Vector3 SmoothDamp(Vector3 current, Vector3 target, ref Vector3 currentVelocity, float smoothTime)
@@ -38,8 +36,8 @@ namespace UnityEngine
 			float omega = 2f / Math.Max(0.0001f, smoothTime), x = omega * Time.deltaTime;
 			float exp = 1f / (1f + x + 0.48f * x * x + 0.235f * x * x * x);
 			var change = current - target;
-			var temp = (currentVelocity + omega * change) * Time.deltaTime;
-			currentVelocity = (currentVelocity - omega * temp) * exp;
+			var temp = (currentVelocity + change * omega) * Time.deltaTime;
+			currentVelocity = (currentVelocity - temp * omega) * exp;
 			return target + (change + temp) * exp;
 		}
 

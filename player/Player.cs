@@ -57,11 +57,14 @@ public static class Player {
 		case "show/2":
 			Show(target);
 			return;
+		case "load/2":
+			Application.LoadLevel(word[1]);
+			break;
 		case "quit/1":
 			Application.Quit();
 			return;
 		default:
-			Console.WriteLine("commands: tap NAME, down NAME, up NAME, key Escape, wait SECONDS, touch A B, part A B, drag NAME X Y, clear NAME, show NAME, quit");
+			Console.WriteLine("commands: load NAME, tap NAME, down NAME, up NAME, key Escape, wait SECONDS, touch A B, part A B, drag NAME X Y, clear NAME, show NAME, quit");
 			return;
 		}
 		Engine.Frame();
@@ -99,7 +102,8 @@ public static class Player {
 	}
 
 	/// <summary>
-	/// One line: position, z angle, scale, sprite alpha, button and collider enabled.
+	/// One line: position, z angle, scale, sprite alpha, button and collider enabled, and the motor
+	/// speed of the first wheel joint where there is one.
 	/// </summary>
 	static void Show(GameObject target)
 	{
@@ -107,8 +111,10 @@ public static class Player {
 		var sprite = target.GetComponents<tk2dSprite>().FirstOrDefault();
 		Behaviour button = target.GetComponents<tk2dButton>().FirstOrDefault() ?? (Behaviour)target.GetComponents<Button>().FirstOrDefault();
 		Behaviour collider = target.GetComponents<Collider>().FirstOrDefault() ?? (Behaviour)target.GetComponents<Collider2D>().FirstOrDefault();
-		Console.WriteLine(string.Format(CultureInfo.InvariantCulture, "{0} at {1} angle {2:0.##} scale {3} alpha {4} button {5} collider {6}",
+		var joint = target.GetComponents<WheelJoint2D>().FirstOrDefault();
+		Console.WriteLine(string.Format(CultureInfo.InvariantCulture, "{0} at {1} angle {2:0.##} scale {3} alpha {4} button {5} collider {6}{7}",
 			target.name, t.position, t.localEulerAngles.z, t.localScale, sprite == null ? "-" : sprite.color.a.ToString("0.###", CultureInfo.InvariantCulture),
-			button == null ? "-" : button.enabled ? "on" : "off", collider == null ? "-" : collider.enabled ? "on" : "off"));
+			button == null ? "-" : button.enabled ? "on" : "off", collider == null ? "-" : collider.enabled ? "on" : "off",
+			joint == null ? "" : string.Format(CultureInfo.InvariantCulture, " motor {0:0.##}", joint.motor.motorSpeed)));
 	}
 }

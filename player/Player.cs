@@ -115,6 +115,6 @@ public static class Player {
 		Console.WriteLine(string.Format(CultureInfo.InvariantCulture, "{0} at {1} angle {2:0.##} scale {3} alpha {4} button {5} collider {6}{7}",
 			target.name, t.position, t.localEulerAngles.z, t.localScale, sprite == null ? "-" : sprite.color.a.ToString("0.###", CultureInfo.InvariantCulture),
 			button == null ? "-" : button.enabled ? "on" : "off", collider == null ? "-" : collider.enabled ? "on" : "off",
-			joint == null ? "" : string.Format(CultureInfo.InvariantCulture, " motor {0:0.##}", joint.motor.motorSpeed)));
+			joint == null ? "" : " motor " + joint.motor.motorSpeed.ToString("0.##", CultureInfo.InvariantCulture)));
 	}
 }

@@ -31,6 +31,8 @@ public class SlideEffect : MonoBehaviour
 		yield return new WaitForSeconds(0.5f);
 		iTween.RotateTo(gameObject,iTween.Hash(axis,angle,"time",time,"speed",speed,"onComplete","rotateDone","onCompleteTarget",gameObject));
 		yield return new WaitForSeconds(time);
+		// A speed can make the turn outlast the time, so the component stays until rotateDone.
+		while(!isSlideEffectDone) yield return null;
   		// Only this component is removed after the tween time; the object stays.
   		Destroy(gameObject.GetComponent<SlideEffect>());
 		

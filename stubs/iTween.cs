@@ -74,8 +74,8 @@ public class iTween : MonoBehaviour
 
 	/// <summary>
 	/// Takes the start value once the delay is over. A shake's x and y are amounts around where the
-	/// object stands; the others' x, y, z and position are targets, other axes kept. The time rules
-	/// where it is given, else the speed in units or degrees a second, else 1 s.
+	/// object stands; the others' x, y, z and position are targets, other axes kept. As in iTween, a
+	/// speed in units or degrees a second rules where it is given, else the time, else 1 s.
 	/// </summary>
 	void Begin()
 	{
@@ -84,7 +84,7 @@ public class iTween : MonoBehaviour
 		to = kind == "shake" ? Vector3.zero : args.Contains("position") ? (Vector3)args["position"] : from;
 		to = new Vector3(Number("x", args, to.x), Number("y", args, to.y), Number("z", args, to.z));
 		float speed = Number("speed", args, 0);
-		duration = args.Contains("time") || speed <= 0 || kind == "shake" ? Number("time", args, 1) : (to - from).magnitude / speed;
+		duration = speed <= 0 || kind == "shake" ? Number("time", args, 1) : (to - from).magnitude / speed;
 	}
 
 	void LateUpdate()

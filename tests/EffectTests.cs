@@ -53,6 +53,13 @@ public class EffectTests : GameTest
 		Near(90, slide.transform.localEulerAngles.z);
 		Assert.True(SlideEffect.isSlideEffectDone);
 		Assert.Empty(slide.GetComponents<SlideEffect>());
+		// At 10°/s the turn outlasts the time; the component waits for it, so the flag is set again.
+		Engine.Attach(slide, new SlideEffect(0, 1, 10, "z"));
+		Do("wait 2");
+		Assert.False(SlideEffect.isSlideEffectDone);
+		Do("wait 8");
+		Assert.True(SlideEffect.isSlideEffectDone);
+		Assert.Empty(slide.GetComponents<SlideEffect>());
 	}
 
 	[Fact]

@@ -5,6 +5,7 @@ using System.Timers;
 /// until rock1 to rock4 are gone. count selects N.
 /// </summary>
 public class scene2 : MonoBehaviour {
+	bool levelDone;
 	void Start(){
 		TsAdsManager.InitializeAdmobInterstitial();
 		GameManager.Instance.count=0;
@@ -88,6 +89,9 @@ public class scene2 : MonoBehaviour {
 		// Update sets p3 false once all four rocks are faded. Until then the next rock begins
 		// after 0.5 s.
 		if(!GameManager.Instance.p3){
+		// After the last rock both Update and the handle's lift call step8; only the first finishes.
+		if(levelDone) return;
+		levelDone=true;
 		Debug.Log("step8");
 		GameObject.Find("jeck").GetComponent<tk2dButton>().enabled=false;; 
 			GameObject.Find("jeck").GetComponent<Animator>().enabled=false;

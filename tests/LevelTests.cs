@@ -29,6 +29,7 @@ public class LevelTests : GameTest
 			Assert.False(Playing("smoke" + i));
 		}
 		Assert.Equal(4, Count("else"));
+		Assert.Equal(1, Count("step8"));
 		Assert.True(On("next"));
 		Assert.False(On("right"));
 		Do("tap next");

@@ -9,11 +9,11 @@ public class scene7 : MonoBehaviour {
 			GameManager.Instance.p3=true;
 			// iTween calls every "oncomplete" name by string on this gameObject. Renaming any
 			// stepN method silently breaks the chain.
-			iTween.MoveTo(GameObject.Find("truck1"),iTween.Hash("x",(float)(7.74),"y",(float)(-.3692),"speed",(float)(5),"easetype",iTween.EaseType.linear,"oncomplete","step1","oncompletetarget",gameObject));
+			iTween.MoveTo(GameObject.Find("truck1"),iTween.Hash("x",7.74f,"y",-.3692f,"speed",5f,"easetype",iTween.EaseType.linear,"oncomplete","step1","oncompletetarget",gameObject));
 			// The tyre spin has no real end. A 1024 degree target with loopType loop keeps it
 			// turning until iTween.Stop is called.
-			iTween.RotateTo(GameObject.Find("tire1"),iTween.Hash("z",(float)(1024),"speed",(float)(300),"loopType",iTween.LoopType.loop,"easetype",iTween.EaseType.linear,"oncomplete","","oncompletetarget",gameObject));
-			iTween.RotateTo(GameObject.Find("tire2"),iTween.Hash("z",(float)(1024),"speed",(float)(300),"loopType",iTween.LoopType.loop,"easetype",iTween.EaseType.linear,"oncomplete","","oncompletetarget",gameObject));
+			iTween.RotateTo(GameObject.Find("tire1"),iTween.Hash("z",1024f,"speed",300f,"loopType",iTween.LoopType.loop,"easetype",iTween.EaseType.linear,"oncomplete","","oncompletetarget",gameObject));
+			iTween.RotateTo(GameObject.Find("tire2"),iTween.Hash("z",1024f,"speed",300f,"loopType",iTween.LoopType.loop,"easetype",iTween.EaseType.linear,"oncomplete","","oncompletetarget",gameObject));
 		}
 		
 		/// <summary>
@@ -24,11 +24,11 @@ public class scene7 : MonoBehaviour {
 			iTween.Stop(GameObject.Find("truck1"));
 			iTween.Stop(GameObject.Find("tire1"));
 			iTween.Stop(GameObject.Find("tire2"));
-			iTween.MoveTo(GameObject.Find("btn1"),iTween.Hash("x",(float)(8.25),"y",(float)(-2.64),"time",(float)(1),"easetype",iTween.EaseType.linear,"oncomplete","","oncompletetarget",gameObject));
+			iTween.MoveTo(GameObject.Find("btn1"),iTween.Hash("x",8.25f,"y",-2.64f,"time",1f,"easetype",iTween.EaseType.linear,"oncomplete","","oncompletetarget",gameObject));
 			GameObject.Find("right").GetComponent<tk2dButton>().enabled = true;
 			GameObject.Find("left").GetComponent<tk2dButton>().enabled = true;
-			iTween.ScaleTo(GameObject.Find("right"),iTween.Hash("x",(float)(1.02),"y",(float)(1.02),"time",(float)(0.5),"delay",(float)(0.5),"loopType",iTween.LoopType.loop,"oncomplete","","oncompletetarget",gameObject));
-			iTween.ScaleTo(GameObject.Find("left"),iTween.Hash("x",(float)(1.02),"y",(float)(1.02),"time",(float)(0.5),"delay",(float)(0.5),"loopType",iTween.LoopType.loop,"oncomplete","","oncompletetarget",gameObject));
+			iTween.ScaleTo(GameObject.Find("right"),iTween.Hash("x",1.02f,"y",1.02f,"time",0.5f,"delay",0.5f,"loopType",iTween.LoopType.loop,"oncomplete","","oncompletetarget",gameObject));
+			iTween.ScaleTo(GameObject.Find("left"),iTween.Hash("x",1.02f,"y",1.02f,"time",0.5f,"delay",0.5f,"loopType",iTween.LoopType.loop,"oncomplete","","oncompletetarget",gameObject));
 			
 			// btn1 is parented to the camera so it stays on screen while Update pans the camera.
 			// step6 detaches it again before the camera move there.
@@ -43,9 +43,9 @@ public class scene7 : MonoBehaviour {
 		/// </summary>
 		private void right_down(){
 			GameObject.Find("eng").GetComponent<AudioSource>().Play();
-			iTween.MoveTo(GameObject.Find("truck1"),iTween.Hash("x",(float)(7.74),"y",(float)(-.3692),"speed",(float)(2),"easetype",iTween.EaseType.linear,"oncomplete","","oncompletetarget",gameObject));
-			iTween.RotateTo(GameObject.Find("tire1"),iTween.Hash("z",(float)(-1024),"speed",(float)(100),"loopType",iTween.LoopType.loop,"easetype",iTween.EaseType.linear,"oncomplete","","oncompletetarget",gameObject));
-			iTween.RotateTo(GameObject.Find("tire2"),iTween.Hash("z",(float)(-1024),"speed",(float)(100),"loopType",iTween.LoopType.loop,"easetype",iTween.EaseType.linear,"oncomplete","","oncompletetarget",gameObject));
+			iTween.MoveTo(GameObject.Find("truck1"),iTween.Hash("x",7.74f,"y",-.3692f,"speed",2f,"easetype",iTween.EaseType.linear,"oncomplete","","oncompletetarget",gameObject));
+			iTween.RotateTo(GameObject.Find("tire1"),iTween.Hash("z",-1024f,"speed",100f,"loopType",iTween.LoopType.loop,"easetype",iTween.EaseType.linear,"oncomplete","","oncompletetarget",gameObject));
+			iTween.RotateTo(GameObject.Find("tire2"),iTween.Hash("z",-1024f,"speed",100f,"loopType",iTween.LoopType.loop,"easetype",iTween.EaseType.linear,"oncomplete","","oncompletetarget",gameObject));
 		}
 		
 		private void right_up(){
@@ -56,9 +56,9 @@ public class scene7 : MonoBehaviour {
 		
 		private void left_down(){
 			GameObject.Find("eng").GetComponent<AudioSource>().Play();
-			iTween.MoveTo(GameObject.Find("truck1"),iTween.Hash("x",(float)(-7.01),"y",(float)(-.3692),"speed",(float)(2),"easetype",iTween.EaseType.linear,"oncomplete","","oncompletetarget",gameObject));
-			iTween.RotateTo(GameObject.Find("tire1"),iTween.Hash("z",(float)(1024),"speed",(float)(100),"loopType",iTween.LoopType.loop,"easetype",iTween.EaseType.linear,"oncomplete","","oncompletetarget",gameObject));
-			iTween.RotateTo(GameObject.Find("tire2"),iTween.Hash("z",(float)(1024),"speed",(float)(100),"loopType",iTween.LoopType.loop,"easetype",iTween.EaseType.linear,"oncomplete","","oncompletetarget",gameObject));
+			iTween.MoveTo(GameObject.Find("truck1"),iTween.Hash("x",-7.01f,"y",-.3692f,"speed",2f,"easetype",iTween.EaseType.linear,"oncomplete","","oncompletetarget",gameObject));
+			iTween.RotateTo(GameObject.Find("tire1"),iTween.Hash("z",1024f,"speed",100f,"loopType",iTween.LoopType.loop,"easetype",iTween.EaseType.linear,"oncomplete","","oncompletetarget",gameObject));
+			iTween.RotateTo(GameObject.Find("tire2"),iTween.Hash("z",1024f,"speed",100f,"loopType",iTween.LoopType.loop,"easetype",iTween.EaseType.linear,"oncomplete","","oncompletetarget",gameObject));
 		}
 		
 		private void left_up(){
@@ -70,9 +70,9 @@ public class scene7 : MonoBehaviour {
 		public void step5(){
 			Debug.Log("step5");
 			// The truck drives off to x -12.11, and its arrival triggers step6.
-			iTween.MoveTo(GameObject.Find("truck1"),iTween.Hash("x",(float)(-12.11),"y",(float)(-.3692),"speed",(float)(2),"easetype",iTween.EaseType.linear,"oncomplete","step6","oncompletetarget",gameObject));
-			iTween.RotateTo(GameObject.Find("tire1"),iTween.Hash("z",(float)(1024),"speed",(float)(300),"loopType",iTween.LoopType.loop,"easetype",iTween.EaseType.linear,"oncomplete","","oncompletetarget",gameObject));
-			iTween.RotateTo(GameObject.Find("tire2"),iTween.Hash("z",(float)(1024),"speed",(float)(300),"loopType",iTween.LoopType.loop,"easetype",iTween.EaseType.linear,"oncomplete","","oncompletetarget",gameObject));
+			iTween.MoveTo(GameObject.Find("truck1"),iTween.Hash("x",-12.11f,"y",-.3692f,"speed",2f,"easetype",iTween.EaseType.linear,"oncomplete","step6","oncompletetarget",gameObject));
+			iTween.RotateTo(GameObject.Find("tire1"),iTween.Hash("z",1024f,"speed",300f,"loopType",iTween.LoopType.loop,"easetype",iTween.EaseType.linear,"oncomplete","","oncompletetarget",gameObject));
+			iTween.RotateTo(GameObject.Find("tire2"),iTween.Hash("z",1024f,"speed",300f,"loopType",iTween.LoopType.loop,"easetype",iTween.EaseType.linear,"oncomplete","","oncompletetarget",gameObject));
 		}
 		
 		private void step6(){
@@ -81,22 +81,22 @@ public class scene7 : MonoBehaviour {
 			// in charge.
 			GameManager.Instance.p1=false;
 			GameObject.Find("btn1").transform.parent = null;
-			iTween.MoveTo(GameObject.Find("tk2dCamera"),iTween.Hash("x",(float)(-4.71),"y",(float)(0),"time",(float)(0.5),"easetype",iTween.EaseType.linear,"oncomplete","","oncompletetarget",gameObject));
+			iTween.MoveTo(GameObject.Find("tk2dCamera"),iTween.Hash("x",-4.71f,"y",0f,"time",0.5f,"easetype",iTween.EaseType.linear,"oncomplete","","oncompletetarget",gameObject));
 			iTween.Stop(GameObject.Find("truck1"));
 			iTween.Stop(GameObject.Find("tire1"));
 			iTween.Stop(GameObject.Find("tire2"));
 			Debug.Log("step6");
 			
-			iTween.MoveTo(GameObject.Find("truck2"),iTween.Hash("x",(float)(-6.58),"y",(float)(-.42),"speed",(float)(2),"easetype",iTween.EaseType.linear,"oncomplete","step7","oncompletetarget",gameObject));
-			iTween.RotateTo(GameObject.Find("tyre1"),iTween.Hash("z",(float)(-1024),"speed",(float)(300),"loopType",iTween.LoopType.loop,"easetype",iTween.EaseType.linear,"oncomplete","","oncompletetarget",gameObject));
-			iTween.RotateTo(GameObject.Find("tyre2"),iTween.Hash("z",(float)(-1024),"speed",(float)(300),"loopType",iTween.LoopType.loop,"easetype",iTween.EaseType.linear,"oncomplete","","oncompletetarget",gameObject));
+			iTween.MoveTo(GameObject.Find("truck2"),iTween.Hash("x",-6.58f,"y",-.42f,"speed",2f,"easetype",iTween.EaseType.linear,"oncomplete","step7","oncompletetarget",gameObject));
+			iTween.RotateTo(GameObject.Find("tyre1"),iTween.Hash("z",-1024f,"speed",300f,"loopType",iTween.LoopType.loop,"easetype",iTween.EaseType.linear,"oncomplete","","oncompletetarget",gameObject));
+			iTween.RotateTo(GameObject.Find("tyre2"),iTween.Hash("z",-1024f,"speed",300f,"loopType",iTween.LoopType.loop,"easetype",iTween.EaseType.linear,"oncomplete","","oncompletetarget",gameObject));
 			
 		}
 		
 		private void step7(){
-			iTween.MoveTo(GameObject.Find("jeckbtn"),iTween.Hash("x",(float)(-0.53),"y",(float)(-2.7),"time",(float)(1),"easetype",iTween.EaseType.linear,"oncomplete","","oncompletetarget",gameObject));
+			iTween.MoveTo(GameObject.Find("jeckbtn"),iTween.Hash("x",-0.53f,"y",-2.7f,"time",1f,"easetype",iTween.EaseType.linear,"oncomplete","","oncompletetarget",gameObject));
 			GameObject.Find("jeckbtn").GetComponent<tk2dButton>().enabled = true;
-			iTween.ScaleTo(GameObject.Find("jeckbtn"),iTween.Hash("x",(float)(1.02),"y",(float)(1.02),"time",(float)(0.5),"delay",(float)(0.5),"loopType",iTween.LoopType.loop,"oncomplete","","oncompletetarget",gameObject));
+			iTween.ScaleTo(GameObject.Find("jeckbtn"),iTween.Hash("x",1.02f,"y",1.02f,"time",0.5f,"delay",0.5f,"loopType",iTween.LoopType.loop,"oncomplete","","oncompletetarget",gameObject));
 			iTween.Stop(GameObject.Find("tyre1"));
 			iTween.Stop(GameObject.Find("tyre2"));
 		}
@@ -109,7 +109,7 @@ public class scene7 : MonoBehaviour {
 			iTween.Pause(GameObject.Find("jeckbtn"));
 			GameObject.Find("eng3").GetComponent<AudioSource>().Play();
 			GameObject.Find("jeckbtn").GetComponent<tk2dButton>().enabled = false;
-			iTween.RotateTo(GameObject.Find("jeck"),iTween.Hash("z",(float)(42),"time",(float)(3),"easetype",iTween.EaseType.linear,"oncomplete","step8","oncompletetarget",gameObject));
+			iTween.RotateTo(GameObject.Find("jeck"),iTween.Hash("z",42f,"time",3f,"easetype",iTween.EaseType.linear,"oncomplete","step8","oncompletetarget",gameObject));
 			
 			
 			
@@ -118,14 +118,14 @@ public class scene7 : MonoBehaviour {
 			
 			GameObject.Find("eng3").GetComponent<AudioSource>().Stop();
 			GameObject.Find("stonep").GetComponent<ParticleSystem>().Play();
-			iTween.MoveTo(GameObject.Find("jeckbtn"),iTween.Hash("x",(float)(-0.53),"y",(float)(-3.83),"time",(float)(1),"easetype",iTween.EaseType.linear,"oncomplete","","oncompletetarget",gameObject));
-			iTween.MoveTo(GameObject.Find("right2"),iTween.Hash("x",(float)(-0.53),"y",(float)(-2.7),"time",(float)(1),"easetype",iTween.EaseType.linear,"oncomplete","","oncompletetarget",gameObject));
+			iTween.MoveTo(GameObject.Find("jeckbtn"),iTween.Hash("x",-0.53f,"y",-3.83f,"time",1f,"easetype",iTween.EaseType.linear,"oncomplete","","oncompletetarget",gameObject));
+			iTween.MoveTo(GameObject.Find("right2"),iTween.Hash("x",-0.53f,"y",-2.7f,"time",1f,"easetype",iTween.EaseType.linear,"oncomplete","","oncompletetarget",gameObject));
 			GameObject.Find("right2").GetComponent<tk2dButton>().enabled = true;
 			GameObject.Find("right2").transform.parent = GameObject.Find("tk2dCamera").transform;
 			// DepthMask becomes a child of truck2 so it travels with the truck when it is driven
 			// off.
 			GameObject.Find("DepthMask").transform.parent = GameObject.Find("truck2").transform;
-			iTween.ScaleTo(GameObject.Find("right2"),iTween.Hash("x",(float)(1.02),"y",(float)(1.02),"time",(float)(0.5),"delay",(float)(0.5),"loopType",iTween.LoopType.loop,"oncomplete","","oncompletetarget",gameObject));
+			iTween.ScaleTo(GameObject.Find("right2"),iTween.Hash("x",1.02f,"y",1.02f,"time",0.5f,"delay",0.5f,"loopType",iTween.LoopType.loop,"oncomplete","","oncompletetarget",gameObject));
 			// p2 hands the camera follow in Update over to truck2.
 			GameManager.Instance.p2 = true;
 		}
@@ -136,9 +136,9 @@ public class scene7 : MonoBehaviour {
 		/// </summary>
 		private void right_down2(){
 			GameObject.Find("eng2").GetComponent<AudioSource>().Play();
-			iTween.MoveTo(GameObject.Find("truck2"),iTween.Hash("x",(float)(10.88),"y",(float)(-.42),"speed",(float)(2),"easetype",iTween.EaseType.linear,"oncomplete","step9","oncompletetarget",gameObject));
-			iTween.RotateTo(GameObject.Find("tyre1"),iTween.Hash("z",(float)(-1024),"speed",(float)(300),"loopType",iTween.LoopType.loop,"easetype",iTween.EaseType.linear,"oncomplete","","oncompletetarget",gameObject));
-			iTween.RotateTo(GameObject.Find("tyre2"),iTween.Hash("z",(float)(-1024),"speed",(float)(300),"loopType",iTween.LoopType.loop,"easetype",iTween.EaseType.linear,"oncomplete","","oncompletetarget",gameObject));
+			iTween.MoveTo(GameObject.Find("truck2"),iTween.Hash("x",10.88f,"y",-.42f,"speed",2f,"easetype",iTween.EaseType.linear,"oncomplete","step9","oncompletetarget",gameObject));
+			iTween.RotateTo(GameObject.Find("tyre1"),iTween.Hash("z",-1024f,"speed",300f,"loopType",iTween.LoopType.loop,"easetype",iTween.EaseType.linear,"oncomplete","","oncompletetarget",gameObject));
+			iTween.RotateTo(GameObject.Find("tyre2"),iTween.Hash("z",-1024f,"speed",300f,"loopType",iTween.LoopType.loop,"easetype",iTween.EaseType.linear,"oncomplete","","oncompletetarget",gameObject));
 		}
 		
 		private void right_up2(){
@@ -148,13 +148,13 @@ public class scene7 : MonoBehaviour {
 		}
 		
 		private void step9(){
-			iTween.MoveTo(GameObject.Find("right2"),iTween.Hash("x",(float)(3.6),"y",(float)(-5.11),"time",(float)(0.1),"easetype",iTween.EaseType.linear,"oncomplete","","oncompletetarget",gameObject));
+			iTween.MoveTo(GameObject.Find("right2"),iTween.Hash("x",3.6f,"y",-5.11f,"time",0.1f,"easetype",iTween.EaseType.linear,"oncomplete","","oncompletetarget",gameObject));
 			// p2 is cleared before the final drive so Update no longer moves the camera.
 			GameManager.Instance.p2=false;
 			GameObject.Find("right2").GetComponent<tk2dButton>().enabled = false;
-			iTween.MoveTo(GameObject.Find("truck2"),iTween.Hash("x",(float)(13.94),"y",(float)(-.42),"speed",(float)(2),"easetype",iTween.EaseType.linear,"oncomplete","step10","oncompletetarget",gameObject));
-			iTween.RotateTo(GameObject.Find("tyre1"),iTween.Hash("z",(float)(-1024),"speed",(float)(300),"loopType",iTween.LoopType.loop,"easetype",iTween.EaseType.linear,"oncomplete","","oncompletetarget",gameObject));
-			iTween.RotateTo(GameObject.Find("tyre2"),iTween.Hash("z",(float)(-1024),"speed",(float)(300),"loopType",iTween.LoopType.loop,"easetype",iTween.EaseType.linear,"oncomplete","","oncompletetarget",gameObject));
+			iTween.MoveTo(GameObject.Find("truck2"),iTween.Hash("x",13.94f,"y",-.42f,"speed",2f,"easetype",iTween.EaseType.linear,"oncomplete","step10","oncompletetarget",gameObject));
+			iTween.RotateTo(GameObject.Find("tyre1"),iTween.Hash("z",-1024f,"speed",300f,"loopType",iTween.LoopType.loop,"easetype",iTween.EaseType.linear,"oncomplete","","oncompletetarget",gameObject));
+			iTween.RotateTo(GameObject.Find("tyre2"),iTween.Hash("z",-1024f,"speed",300f,"loopType",iTween.LoopType.loop,"easetype",iTween.EaseType.linear,"oncomplete","","oncompletetarget",gameObject));
 		}
 		
 		private void step10(){
@@ -178,12 +178,12 @@ public class scene7 : MonoBehaviour {
 	    private void step11(){
 			if(GameManager.Instance.count == 1){
 				
-				iTween.MoveTo(GameObject.Find("tk2dCamera"),iTween.Hash("x",(float)(-4.71),"y",(float)(0),"time",(float)(0.5),"easetype",iTween.EaseType.linear,"oncomplete","step12","oncompletetarget",gameObject));
+				iTween.MoveTo(GameObject.Find("tk2dCamera"),iTween.Hash("x",-4.71f,"y",0f,"time",0.5f,"easetype",iTween.EaseType.linear,"oncomplete","step12","oncompletetarget",gameObject));
 
 			}
 			if(GameManager.Instance.count == 5){
 				
-				iTween.MoveTo(GameObject.Find("tk2dCamera"),iTween.Hash("x",(float)(4.71),"y",(float)(0),"time",(float)(0.5),"easetype",iTween.EaseType.linear,"oncomplete","step12","oncompletetarget",gameObject));
+				iTween.MoveTo(GameObject.Find("tk2dCamera"),iTween.Hash("x",4.71f,"y",0f,"time",0.5f,"easetype",iTween.EaseType.linear,"oncomplete","step12","oncompletetarget",gameObject));
 			
 			}
 			
@@ -194,11 +194,11 @@ public class scene7 : MonoBehaviour {
 			// Items 1 to 4 land on the left at x -6.87. Items 5 and up land on the right at x
 			// 4.19, where step11 pans the camera when count is 5.
 			if(GameManager.Instance.count<=4){
-			iTween.MoveTo(GameObject.Find("item"+GameManager.Instance.count),iTween.Hash("x",(float)(-6.87),"y",(float)(0.58),"time",(float)(1),"easetype",iTween.EaseType.easeOutElastic,"oncomplete","step13","oncompletetarget",gameObject));
+			iTween.MoveTo(GameObject.Find("item"+GameManager.Instance.count),iTween.Hash("x",-6.87f,"y",0.58f,"time",1f,"easetype",iTween.EaseType.easeOutElastic,"oncomplete","step13","oncompletetarget",gameObject));
 			}
 			if(GameManager.Instance.count>=5){
 				Debug.Log ("step12b");
-				iTween.MoveTo(GameObject.Find("item"+GameManager.Instance.count),iTween.Hash("x",(float)(4.19),"y",(float)(0.58),"time",(float)(1),"easetype",iTween.EaseType.easeOutElastic,"oncomplete","step13","oncompletetarget",gameObject));
+				iTween.MoveTo(GameObject.Find("item"+GameManager.Instance.count),iTween.Hash("x",4.19f,"y",0.58f,"time",1f,"easetype",iTween.EaseType.easeOutElastic,"oncomplete","step13","oncompletetarget",gameObject));
 			}
 			
 		}
@@ -236,12 +236,12 @@ public class scene7 : MonoBehaviour {
 			// step15 reacts only to counts 9 and 11. Other counts do nothing.
 			if(GameManager.Instance.count == 9){
 				
-				iTween.MoveTo(GameObject.Find("tk2dCamera"),iTween.Hash("x",(float)(-4.71),"y",(float)(0),"time",(float)(0.5),"easetype",iTween.EaseType.linear,"oncomplete","step16","oncompletetarget",gameObject));
+				iTween.MoveTo(GameObject.Find("tk2dCamera"),iTween.Hash("x",-4.71f,"y",0f,"time",0.5f,"easetype",iTween.EaseType.linear,"oncomplete","step16","oncompletetarget",gameObject));
 
 			}
 			if(GameManager.Instance.count == 11){
 				
-				iTween.MoveTo(GameObject.Find("tk2dCamera"),iTween.Hash("x",(float)(4.71),"y",(float)(0),"time",(float)(0.5),"easetype",iTween.EaseType.linear,"oncomplete","step12","oncompletetarget",gameObject));
+				iTween.MoveTo(GameObject.Find("tk2dCamera"),iTween.Hash("x",4.71f,"y",0f,"time",0.5f,"easetype",iTween.EaseType.linear,"oncomplete","step12","oncompletetarget",gameObject));
 			
 			}
 			
@@ -253,11 +253,11 @@ public class scene7 : MonoBehaviour {
 		/// </summary>
 		private void step16(){
 			if(GameManager.Instance.count<=10){
-			iTween.MoveTo(GameObject.Find("item"+GameManager.Instance.count),iTween.Hash("x",(float)(-6.87),"y",(float)(0.58),"time",(float)(1),"easetype",iTween.EaseType.easeOutElastic,"oncomplete","step17","oncompletetarget",gameObject));
+			iTween.MoveTo(GameObject.Find("item"+GameManager.Instance.count),iTween.Hash("x",-6.87f,"y",0.58f,"time",1f,"easetype",iTween.EaseType.easeOutElastic,"oncomplete","step17","oncompletetarget",gameObject));
 			}
 			if(GameManager.Instance.count>=11){
 				Debug.Log ("step12b");
-				iTween.MoveTo(GameObject.Find("item"+GameManager.Instance.count),iTween.Hash("x",(float)(4.19),"y",(float)(0.58),"time",(float)(1),"easetype",iTween.EaseType.easeOutElastic,"oncomplete","step17","oncompletetarget",gameObject));
+				iTween.MoveTo(GameObject.Find("item"+GameManager.Instance.count),iTween.Hash("x",4.19f,"y",0.58f,"time",1f,"easetype",iTween.EaseType.easeOutElastic,"oncomplete","step17","oncompletetarget",gameObject));
 			}
 			
 		}
@@ -274,11 +274,11 @@ public class scene7 : MonoBehaviour {
 		public void step18(){
 			
 				if(GameManager.Instance.count<=10){
-			iTween.MoveTo(GameObject.Find("ranch"),iTween.Hash("x",(float)(-6.87),"y",(float)(0.58),"time",(float)(1),"easetype",iTween.EaseType.easeOutElastic,"oncomplete","step19","oncompletetarget",gameObject));
+			iTween.MoveTo(GameObject.Find("ranch"),iTween.Hash("x",-6.87f,"y",0.58f,"time",1f,"easetype",iTween.EaseType.easeOutElastic,"oncomplete","step19","oncompletetarget",gameObject));
 			}
 			if(GameManager.Instance.count>=11){
 				
-				iTween.MoveTo(GameObject.Find("ranch"),iTween.Hash("x",(float)(4.19),"y",(float)(0.58),"time",(float)(1),"easetype",iTween.EaseType.easeOutElastic,"oncomplete","step19","oncompletetarget",gameObject));
+				iTween.MoveTo(GameObject.Find("ranch"),iTween.Hash("x",4.19f,"y",0.58f,"time",1f,"easetype",iTween.EaseType.easeOutElastic,"oncomplete","step19","oncompletetarget",gameObject));
 			}
 			
 		}
@@ -292,7 +292,7 @@ public class scene7 : MonoBehaviour {
 			// The wrench's tween may have been paused elsewhere. Resume ensures the pulse below
 			// can run.
 			iTween.Resume(GameObject.Find("ranch"));
-			iTween.ScaleTo(GameObject.Find("ranch"),iTween.Hash("x",(float)(1.02),"y",(float)(1.02),"time",(float)(0.5),"loopType",iTween.LoopType.pingPong,"oncomplete","","oncompletetarget",gameObject));
+			iTween.ScaleTo(GameObject.Find("ranch"),iTween.Hash("x",1.02f,"y",1.02f,"time",0.5f,"loopType",iTween.LoopType.pingPong,"oncomplete","","oncompletetarget",gameObject));
 			// drag7a is added once the wrench has arrived, so it cannot be grabbed mid-slide.
 			GameObject.Find("ranch").AddComponent<drag7a>();
 		}
@@ -300,8 +300,8 @@ public class scene7 : MonoBehaviour {
 		public void step20(){ 
 			
 			GameObject.Find("rc").GetComponent<AudioSource>().Play();
-			iTween.ScaleTo(GameObject.Find("ranch"),iTween.Hash("x",(float)(1),"y",(float)(1),"time",(float)(0.1),"easeType",iTween.EaseType.linear,"oncomplete","","oncompletetarget",gameObject));
-			iTween.RotateTo(GameObject.Find("ranch"),iTween.Hash("z",(float)(-69),"time",(float)(1),"loopType",iTween.LoopType.loop,"easetype",iTween.EaseType.linear,"oncomplete","","oncompletetarget",gameObject));
+			iTween.ScaleTo(GameObject.Find("ranch"),iTween.Hash("x",1f,"y",1f,"time",0.1f,"easeType",iTween.EaseType.linear,"oncomplete","","oncompletetarget",gameObject));
+			iTween.RotateTo(GameObject.Find("ranch"),iTween.Hash("z",-69f,"time",1f,"loopType",iTween.LoopType.loop,"easetype",iTween.EaseType.linear,"oncomplete","","oncompletetarget",gameObject));
 			// The wrench turns for 3 seconds. step21 then stops it and resets its rotation to 0.
 			Invoke("step21",3);
 		}
@@ -309,11 +309,11 @@ public class scene7 : MonoBehaviour {
 		private void step21(){
 			GameObject.Find("rc").GetComponent<AudioSource>().Stop();
 			iTween.Stop(GameObject.Find("ranch"));
-			iTween.RotateTo(GameObject.Find("ranch"),iTween.Hash("z",(float)(0),"time",(float)(0.5),"easetype",iTween.EaseType.linear,"oncomplete","","oncompletetarget",gameObject));
+			iTween.RotateTo(GameObject.Find("ranch"),iTween.Hash("z",0f,"time",0.5f,"easetype",iTween.EaseType.linear,"oncomplete","","oncompletetarget",gameObject));
 			// A sorting order of 27 keeps the wrench drawn over the scene as it leaves.
 			GameObject.Find("ranch").GetComponent<tk2dSprite>().SortingOrder = 27;
 			// The wrench moves off screen to x -12.94 before the next count is taken.
-			iTween.MoveTo(GameObject.Find("ranch"),iTween.Hash("x",(float)(-12.94),"y",(float)(0.58),"time",(float)(1),"easetype",iTween.EaseType.linear,"oncomplete","step22","oncompletetarget",gameObject));			
+			iTween.MoveTo(GameObject.Find("ranch"),iTween.Hash("x",-12.94f,"y",0.58f,"time",1f,"easetype",iTween.EaseType.linear,"oncomplete","step22","oncompletetarget",gameObject));			
 		}
 		
 		/// <summary>
@@ -353,7 +353,7 @@ public class scene7 : MonoBehaviour {
 			// Colour components are clamped to 0–1 when the sprite is drawn, so these values show
 			// the button fully opaque.
 			GameObject.Find("next").GetComponent<tk2dSprite>().color = new Color(255,255,255,255);
-			iTween.ScaleTo(GameObject.Find("next"),iTween.Hash("x",(float)(1.07),"y",(float)(1.07),"loopType",iTween.LoopType.loop,"oncomplete","","oncompletetarget",gameObject));
+			iTween.ScaleTo(GameObject.Find("next"),iTween.Hash("x",1.07f,"y",1.07f,"loopType",iTween.LoopType.loop,"oncomplete","","oncompletetarget",gameObject));
 			GameObject.Find("next").GetComponent<tk2dButton>().enabled = true;
 		}
 		
@@ -377,24 +377,24 @@ public class scene7 : MonoBehaviour {
 			// frame, so the camera keeps chasing the truck while the player steers.
 			if(GameObject.Find("truck1").transform.position.x < 2.58f && GameManager.Instance.p1)
             {
-				iTween.MoveTo(GameObject.Find("tk2dCamera"),iTween.Hash("x",(float)(-2.83),"y",(float)(0),"time",(float)(0.5),"easetype",iTween.EaseType.linear,"oncomplete","","oncompletetarget",gameObject));
+				iTween.MoveTo(GameObject.Find("tk2dCamera"),iTween.Hash("x",-2.83f,"y",0f,"time",0.5f,"easetype",iTween.EaseType.linear,"oncomplete","","oncompletetarget",gameObject));
 
 			}
 			if (GameObject.Find("truck1").transform.position.x > 2.58f && GameManager.Instance.p1)
             {
-				iTween.MoveTo(GameObject.Find("tk2dCamera"),iTween.Hash("x",(float)(4.71),"y",(float)(0),"time",(float)(0.5),"easetype",iTween.EaseType.linear,"oncomplete","","oncompletetarget",gameObject));
+				iTween.MoveTo(GameObject.Find("tk2dCamera"),iTween.Hash("x",4.71f,"y",0f,"time",0.5f,"easetype",iTween.EaseType.linear,"oncomplete","","oncompletetarget",gameObject));
 			}
 			
 			// The same follow rule applies to the second truck, but only while p2 is set (from
 			// step8 until step9).
 			if(GameObject.Find("truck2").transform.position.x < 2.58f && GameManager.Instance.p2)
 			{
-				iTween.MoveTo(GameObject.Find("tk2dCamera"),iTween.Hash("x",(float)(-4.71),"y",(float)(0),"time",(float)(0.5),"easetype",iTween.EaseType.linear,"oncomplete","","oncompletetarget",gameObject));
+				iTween.MoveTo(GameObject.Find("tk2dCamera"),iTween.Hash("x",-4.71f,"y",0f,"time",0.5f,"easetype",iTween.EaseType.linear,"oncomplete","","oncompletetarget",gameObject));
 
 			}
 			if (GameObject.Find("truck2").transform.position.x > 2.58f && GameManager.Instance.p2)
 			{
-				iTween.MoveTo(GameObject.Find("tk2dCamera"),iTween.Hash("x",(float)(4.71),"y",(float)(0),"time",(float)(0.5),"easetype",iTween.EaseType.linear,"oncomplete","","oncompletetarget",gameObject));
+				iTween.MoveTo(GameObject.Find("tk2dCamera"),iTween.Hash("x",4.71f,"y",0f,"time",0.5f,"easetype",iTween.EaseType.linear,"oncomplete","","oncompletetarget",gameObject));
 			}
 			
 			// The rocks count as cleared only when all six sprites r1 to r6 have alpha at or below
@@ -410,7 +410,7 @@ public class scene7 : MonoBehaviour {
 								// after the rocks are gone.
 								if(GameManager.Instance.p3 == true){
 			    				GameManager.Instance.p3 = false;
-							    iTween.MoveTo(GameObject.Find("btn1"),iTween.Hash("x",(float)(3.6),"y",(float)(-5.11),"time",(float)(1),"easetype",iTween.EaseType.linear,"oncomplete","","oncompletetarget",gameObject));
+							    iTween.MoveTo(GameObject.Find("btn1"),iTween.Hash("x",3.6f,"y",-5.11f,"time",1f,"easetype",iTween.EaseType.linear,"oncomplete","","oncompletetarget",gameObject));
 								GameObject.Find("right").GetComponent<tk2dButton>().enabled = false;
 								GameObject.Find("left").GetComponent<tk2dButton>().enabled = false;
 						        // step5 is reached through the component on the object named

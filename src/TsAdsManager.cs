@@ -141,23 +141,15 @@ public class TsAdsManager : MonoBehaviour {
 	//Intialize UnityAds
 	public void InitializeUnityAds()
 	{
-		string UnityId=null;
-		
-		UnityId=AndroidUnityIDLoc;
-
 		//Unity Advertisements Intialization
 		if (Advertisement.isSupported) {
-			Advertisement.Initialize (UnityId);
+			Advertisement.Initialize (AndroidUnityIDLoc);
 		}
 	}
 	
 	//Show UnityAds
 	public static void ShowUnityAd()
 	{
-		string UnityId=null;
-		
-		UnityId=AndroidUnityIDLoc;
-
 		//Configration Of UnityAds For Android
 		if(Advertisement.IsReady())
 		{

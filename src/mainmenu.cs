@@ -2,7 +2,7 @@ using UnityEngine;
 
 public class mainmenu : MonoBehaviour {
 
-	private bool isOk;
+	private bool isLoading;
 
 	public GameObject fill;
 
@@ -10,7 +10,7 @@ public class mainmenu : MonoBehaviour {
     {
 		// A zero-width clip hides the loading fill until Play is pressed.
 		fill.GetComponent<tk2dClippedSprite>().ClipRect = new Rect(0, 0, 0, 1);
-		isOk = false;
+		isLoading = false;
     }
 
 	void Start()
@@ -56,7 +56,7 @@ public class mainmenu : MonoBehaviour {
 	}
 	void pcl()
 	{
-		isOk=true;
+		isLoading=true;
 	}
 	/// <summary>
 	/// Slides the exit dialog off to x 10.6 and re-enables the buttons the Escape handler disabled.
@@ -96,7 +96,7 @@ public class mainmenu : MonoBehaviour {
 		// This is set every frame, so the orientation stays LandscapeLeft.
 		Screen.orientation = ScreenOrientation.LandscapeLeft;
 
-		if (isOk)
+		if (isLoading)
 		{
 			// Raises the loading bar parts above the menu so the bar draws on top.
 			GameObject.Find("fill").GetComponent<tk2dClippedSprite>().SortingOrder = 103;
@@ -112,7 +112,7 @@ public class mainmenu : MonoBehaviour {
 			else
 			{
 				// Cleared before loading so this branch runs only once.
-				isOk = false;
+				isLoading = false;
 				GameObject.Find("play").GetComponent<tk2dButton>().enabled = false;
 				GameObject.Find("rateus").GetComponent<tk2dButton>().enabled = false;
 				Application.LoadLevel("scene1");

@@ -6,7 +6,7 @@ using UnityEngine.UI;
 /// </summary>
 public class scene1 : MonoBehaviour {
 	 private int count;
-private bool temp1;
+private bool levelChosen;
 public const string level2_saves = "level2_saves";
 public const string level3_saves = "level3_saves";
 public const string level4_saves = "level4_saves";
@@ -50,17 +50,17 @@ GameObject.Find("Smoke4").GetComponent<ParticleSystem>().Play();
 	
 	}
     /// <summary>
-    /// Called by the level buttons with the level number, 1 to 4. temp1 is never reset in this
-    /// object, so only the first tap loads a scene; further taps before the load are ignored.
+    /// Called by the level buttons with the level number, 1 to 4. levelChosen is never reset in
+    /// this object, so only the first tap loads a scene; further taps before the load are ignored.
     /// </summary>
-    public void step1(int temp)
+    public void step1(int level)
      {
-         if (!temp1)
+         if (!levelChosen)
          {
-             temp1 = true;
+             levelChosen = true;
              // The chosen level is stored on the GameManager singleton so the loaded scene can
              // read it.
-             GameManager.Instance.lv = temp;
+             GameManager.Instance.lv = level;
         Debug.Log("lv" + GameManager.Instance.lv);
         if (GameManager.Instance.lv == 1)
         {

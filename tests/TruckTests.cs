@@ -31,7 +31,7 @@ public class TruckTests : GameTest
 	{
 		At("crane").Rotate(new Vector3(0, 0, 10));
 		Do("down right");
-		Near((500 - 9.81f * Mathf.Sin(10 * Mathf.PI / 180) * 80) * 0.02f, Motor);
+		Near((500 - 9.81f * Mathf.Sin(10 * Mathf.PI / 180) * 80) * Time.deltaTime, Motor);
 	}
 
 	[Fact]

@@ -321,7 +321,6 @@ namespace UnityEngine
 
 		public Quaternion rotation
 		{
-			get => new Quaternion(new Vector3(angles.x, angles.y, turn));
 			set => angles = value.euler - new Vector3(0, 0, up == null ? 0 : up.turn);
 		}
 
